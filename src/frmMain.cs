@@ -950,7 +950,7 @@ namespace ICOM7300Memories
 
             // Should we save the new column layout?
             if (layoutChanged &&
-                settings.LayoutSave != ApplicationSettings.LayoutSaveOption.NoSave)
+                settings.LayoutSave != ApplicationSettings.LayoutSaveOption.DoNotSave)
             {
                 if (settings.LayoutSave == ApplicationSettings.LayoutSaveOption.PromptSaveOnExit)
                 {
