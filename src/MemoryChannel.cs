@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -292,7 +293,7 @@ namespace ICOM7300Memories
         /// <value>
         /// Gets or sets the frequency value in MHz.
         /// </value>
-        public double frequencyMHZ { get => this.frequency / 1000000.0; set => this.frequency = (int)(value * 1000000.0); }
+        public double frequencyMHZ { get => this.frequency / 1000000.0; set => this.frequency = (int)Math.Round(value * 1000000.0); }
 
         /// <summary>Main channel operating mode, AM, FM, etc.</summary>
         public OperatingMode operatingMode { get; set; } = OperatingMode.AM;
@@ -357,7 +358,7 @@ namespace ICOM7300Memories
         /// <value>
         /// Gets or sets the frequency value.
         /// </value>
-        public double splitFrequencyMHZ { get => this.splitFrequency / 1000000.0; set => this.splitFrequency = (int)(value * 1000000.0); }
+        public double splitFrequencyMHZ { get => this.splitFrequency / 1000000.0; set => this.splitFrequency = (int)Math.Round(value * 1000000.0); }
 
         /// <summary>
         /// Channel name as a string, up to 10 characters.
@@ -589,11 +590,9 @@ namespace ICOM7300Memories
             sb.Append(",");
             sb.Append(this.toneType.ToString());
             sb.Append(",");
-            // Uses the current culture, so a decimal comma would add an extra field and shift
-            // every later column on reload.
-            sb.Append(this.repeaterToneFrequency.ToString());
+            sb.Append(this.repeaterToneFrequency.ToString(CultureInfo.InvariantCulture));
             sb.Append(",");
-            sb.Append(this.toneSquelchFrequency.ToString());
+            sb.Append(this.toneSquelchFrequency.ToString(CultureInfo.InvariantCulture));
             sb.Append(","); // 10
             sb.Append(this.splitFrequency.ToString());
             sb.Append(",");
@@ -605,9 +604,9 @@ namespace ICOM7300Memories
             sb.Append(",");
             sb.Append(this.splitToneType.ToString());
             sb.Append(",");
-            sb.Append(this.splitRepeaterToneFrequency.ToString());
+            sb.Append(this.splitRepeaterToneFrequency.ToString(CultureInfo.InvariantCulture));
             sb.Append(",");
-            sb.Append(this.splitToneSquelchFrequency.ToString());
+            sb.Append(this.splitToneSquelchFrequency.ToString(CultureInfo.InvariantCulture));
             sb.Append(","); // 18
             // Last field: FromCSV splits into at most 18 pieces, so commas inside the name survive
             // a round trip.
@@ -715,7 +714,7 @@ namespace ICOM7300Memories
                 this.toneType = ToneType.OFF;
             }
 
-            if (float.TryParse(records[8], out rptrTone))
+            if (float.TryParse(records[8], NumberStyles.Float, CultureInfo.InvariantCulture, out rptrTone))
             {
                 this.repeaterToneFrequency = rptrTone;
             }
@@ -724,7 +723,7 @@ namespace ICOM7300Memories
                 this.repeaterToneFrequency = MemoryChannel.repeaterToneFrequencies[0];
             }
 
-            if (float.TryParse(records[9], out rptrTone))
+            if (float.TryParse(records[9], NumberStyles.Float, CultureInfo.InvariantCulture, out rptrTone))
             {
                 this.toneSquelchFrequency = rptrTone;
             }
@@ -780,7 +779,7 @@ namespace ICOM7300Memories
                 this.splitToneType = ToneType.OFF;
             }
 
-            if (float.TryParse(records[15], out rptrTone))
+            if (float.TryParse(records[15], NumberStyles.Float, CultureInfo.InvariantCulture, out rptrTone))
             {
                 this.splitRepeaterToneFrequency = rptrTone;
             }
@@ -789,7 +788,7 @@ namespace ICOM7300Memories
                 this.splitRepeaterToneFrequency = MemoryChannel.repeaterToneFrequencies[0];
             }
 
-            if (float.TryParse(records[16], out rptrTone))
+            if (float.TryParse(records[16], NumberStyles.Float, CultureInfo.InvariantCulture, out rptrTone))
             {
                 this.splitToneSquelchFrequency = rptrTone;
             }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -751,8 +752,10 @@ namespace ICOM7300Memories
             {
                 // This moves to the next visible column and wraps to the first column of the next
                 // row. After the last row it goes back to row 0.
-                DataGridViewColumn nextColumn = gridMemories.Columns.GetNextColumn(gridMemories.Columns[cell.ColumnIndex],
-                    DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+                // Columns are searched in display order here, as Mono's GetNextColumn and
+                // GetFirstColumn always return null.
+                IEnumerable<DataGridViewColumn> visibleColumns = gridMemories.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex);
+                DataGridViewColumn nextColumn = visibleColumns.FirstOrDefault(c => c.DisplayIndex > gridMemories.Columns[cell.ColumnIndex].DisplayIndex);
 
                 if (nextColumn != null)
                 {
@@ -760,7 +763,7 @@ namespace ICOM7300Memories
                 }
                 else
                 {
-                    nextColumn = gridMemories.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                    nextColumn = visibleColumns.First();
 
                     if (cell.RowIndex < gridMemories.Rows.Count - 1)
                     {
@@ -1245,6 +1248,15 @@ namespace ICOM7300Memories
             // Get the index of the item the mouse is below.
             rowIndexFromMouseDown = gridMemories.HitTest(e.X, e.Y).RowIndex;
 
+            // Mono never raises RowContextMenuStripNeeded, so the clicked row's menu is asked for
+            // here and left on the grid, which shows it on the right-click.
+            if (e.Button == MouseButtons.Right)
+            {
+                DataGridViewRowContextMenuStripNeededEventArgs rowMenu = new DataGridViewRowContextMenuStripNeededEventArgs(rowIndexFromMouseDown);
+                gridMemories_RowContextMenuStripNeeded(sender, rowMenu);
+                gridMemories.ContextMenuStrip = rowMenu.ContextMenuStrip;
+            }
+
             if (rowIndexFromMouseDown != -1)
             {
                 // Remember the point where the mouse down occurred. 
@@ -1300,6 +1312,9 @@ namespace ICOM7300Memories
             {
                 return;
             }
+
+            // A committed edit changes the list; Mono never raises CurrentCellDirtyStateChanged.
+            isDirty = true;
 
             MemoryChannel theItem = memories[e.RowIndex];
 

@@ -91,5 +91,17 @@ namespace ICOM7300Memories.Tests
             }
             Assert.Equal(answers.Length, next);
         }
+
+        /// <summary>
+        /// An answer for Mono's open and save file dialogs: types the path and presses Open or Save.
+        /// </summary>
+        public static Action<Form> FileDialog(string path)
+        {
+            return dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            };
+        }
     }
 }
