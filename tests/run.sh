@@ -10,7 +10,7 @@ runner=$(dotnet msbuild tests/ICOM7300Memories.Tests -getProperty:NuGetPackageRo
 export IC7300_STUB_LOG=$XDG_CONFIG_HOME/radio.log
 bash stubs/radio.sh start || exit 1
 
-xvfb-run -a env LD_PRELOAD="$PWD/stubs/bin/ptyshim.so" mono "$runner" tests/ICOM7300Memories.Tests/bin/Debug/net48/ICOM7300Memories.Tests.dll | tee "$XDG_CONFIG_HOME/out.txt"
+xvfb-run -a env LD_PRELOAD="$PWD/stubs/bin/ptyshim.so" mono "$runner" tests/ICOM7300Memories.Tests/bin/Debug/net48/ICOM7300Memories.Tests.dll -noshadow | tee "$XDG_CONFIG_HOME/out.txt"
 rc=${PIPESTATUS[0]}
 bash stubs/radio.sh stop
 

@@ -1,4 +1,8 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -120,6 +124,37 @@ namespace ICOM7300Memories.Tests
                 });
                 Assert.Equal("ICOM 7300 Memory Manager Version 1.0.0.0", shown);
             }
+        }
+
+        [Fact]
+        public void UserManualOpensTheManualBesideTheProgram()
+        {
+            string folder = Path.GetDirectoryName(typeof(frmMain).Assembly.Location);
+            string record = Path.GetTempFileName();
+            string viewer = record + ".sh";
+            File.WriteAllText(viewer, "#!/bin/sh\nprintf '%s' \"$1\" > " + record + "\n");
+            Process.Start("chmod", "+x " + viewer).WaitForExit();
+            string directory = Environment.CurrentDirectory;
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+            Environment.CurrentDirectory = folder;
+            try
+            {
+                using (frmMain form = new frmMain())
+                {
+                    Private.Click(form, "userManualToolStripMenuItem_Click");
+                }
+                for (int i = 0; i < 50 && new FileInfo(record).Length == 0; i++)
+                {
+                    Thread.Sleep(100);
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = directory;
+                Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", null);
+            }
+
+            Assert.True(File.Exists(Path.Combine(folder, File.ReadAllText(record))));
         }
     }
 }
