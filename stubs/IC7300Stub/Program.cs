@@ -1,6 +1,6 @@
 // Stand-in for an ICOM IC-7300 radio, not the radio itself: it opens the far end of the pty pair
 // that stands in for the serial cable and answers the CI-V frames the program sends, holding 99
-// memory channels (all empty at start), the time and the date in memory.
+// memory channels (all empty at start) in memory and logging the time and date it is given.
 // Usage: mono IC7300Stub.exe <pty path> [CI-V address in hex, default 94]
 using System;
 using System.Collections.Generic;
