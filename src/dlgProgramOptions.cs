@@ -31,18 +31,14 @@ namespace ICOM7300Memories
                     " will be removed.\n\n"+
                     "Do you wish to proceed?",
                     "ICOM7300 Memory Manager",MessageBoxButtons.OKCancel,
-                    MessageBoxIcon.Warning) != DialogResult.OK)
+                    MessageBoxIcon.Warning) == DialogResult.OK)
                 {
-                    // Returning here does not cancel the close: btnOK has DialogResult.OK, so the
-                    // dialog still closes with OK but nothing is saved and gridWasReset stays
-                    // false.
-                    return;
+                    // Empties the saved column list; a caller checking GridWasReset() after OK is
+                    // expected to reapply the default layout. Declining leaves the layout and
+                    // gridWasReset alone, and the other options are still saved.
+                    settings.Columns.Clear();
+                    gridWasReset = true;
                 }
-
-                // Empties the saved column list; a caller checking GridWasReset() after OK is
-                // expected to reapply the default layout.
-                settings.Columns.Clear();
-                gridWasReset = true;
             }
             // Read from the radio buttons; if none is checked this falls through to SaveOnExit.
             settings.LayoutSave = LayoutSaveOption();

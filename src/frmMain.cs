@@ -323,6 +323,25 @@ namespace ICOM7300Memories
         /// <param name="e"></param>
         private void readMemoriesToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (isDirty)
+            {
+                DialogResult result = MessageBox.Show("Would you like to save your changes?", "ICOM7300 Memory Manager",
+                    MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
+
+                if (result == DialogResult.Cancel)
+                {
+                    return;
+                }
+
+                if (result == DialogResult.Yes)
+                {
+                    if (!this.saveMemories())
+                    {
+                        return;
+                    }
+                }
+            }
+
             this.prgReadWrite.Minimum = 1;
             // The bar is set to run from 1 to MaxMemories, and the RecordCompleted handler assigns
             // CompletedRecordNumber to it directly. Numbers outside that range would throw.
@@ -343,6 +362,7 @@ namespace ICOM7300Memories
                 this.memoryChannelBindingSource.DataSource = memories;
 
                 memoryChannelBindingSource.MoveFirst();
+                isDirty = false;
             }
             catch (ICOM7300Exception theEx)
             {
@@ -748,6 +768,12 @@ namespace ICOM7300Memories
         /// <param name="cell"></param>
         private void MoveToNextCell(DataGridViewCell cell)
         {
+            // With no list loaded there is no current cell to move from.
+            if (cell == null)
+            {
+                return;
+            }
+
             try
             {
                 // This moves to the next visible column and wraps to the first column of the next

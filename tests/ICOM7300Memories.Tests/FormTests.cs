@@ -56,7 +56,7 @@ namespace ICOM7300Memories.Tests
         }
 
         [Fact]
-        public void ResetGridLayoutRestoresTheDesignerOrderAfterConfirming()
+        public void ResetGridLayoutRestoresTheDesignerOrderOnlyAfterConfirming()
         {
             Private.FreshSettings().Columns.Add(new ColumnProperties("txtMemoryName", 2, 150));
             using (frmMain form = new frmMain())
@@ -64,6 +64,16 @@ namespace ICOM7300Memories.Tests
                 form.Show();
                 DataGridView grid = Private.Get<DataGridView>(form, "gridMemories");
                 Assert.NotEqual(4, grid.Columns["txtMemoryName"].DisplayIndex);
+
+                // Declining the warning keeps the layout, and the dialog's other changes are saved.
+                Private.WithModal(() => Private.Click(form, "propertiesToolStripMenuItem_Click"), dialog =>
+                {
+                    Private.Get<CheckBox>(dialog, "chkResetGrid").Checked = true;
+                    Private.Get<CheckBox>(dialog, "chkSetClock").Checked = true;
+                    Private.Get<Button>(dialog, "btnOK").PerformClick();
+                }, decline => decline.DialogResult = DialogResult.Cancel);
+                Assert.NotEqual(4, grid.Columns["txtMemoryName"].DisplayIndex);
+                Assert.True(ApplicationSettings.Instance.SetClockOnStartup);
 
                 Private.WithModal(() => Private.Click(form, "propertiesToolStripMenuItem_Click"), dialog =>
                 {

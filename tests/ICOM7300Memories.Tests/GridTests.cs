@@ -144,6 +144,14 @@ namespace ICOM7300Memories.Tests
             grid.CurrentCell = grid.Rows[0].Cells["cboSplitToneSquelchFrequency"];
             Private.Call(form, "gridMemories_KeyDown", grid, new KeyEventArgs(Keys.Return));
             Assert.Equal(new Point(0, 1), grid.CurrentCellAddress);
+
+            using (frmMain noList = new frmMain())
+            {
+                noList.Show();
+                DataGridView noCells = Private.Get<DataGridView>(noList, "gridMemories");
+                Private.Call(noList, "gridMemories_KeyDown", noCells, new KeyEventArgs(Keys.Return));
+                Assert.Null(noCells.CurrentCell);
+            }
         }
 
         [Fact]

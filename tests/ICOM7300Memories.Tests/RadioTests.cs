@@ -126,8 +126,15 @@ namespace ICOM7300Memories.Tests
                 Private.WithModal(() => Private.Click(form, "writeToolStripMenuItem_Click"),
                     warning => warning.DialogResult = DialogResult.OK);
 
+                // Unsaved edits are offered for saving first, as New and Open do; Cancel keeps them.
                 Private.Click(form, "newToolStripMenuItem_Click");
-                Private.Click(form, "readMemoriesToolStripMenuItem_Click");
+                Private.Set(form, "isDirty", true);
+                Private.WithModal(() => Private.Click(form, "readMemoriesToolStripMenuItem_Click"),
+                    ask => ask.DialogResult = DialogResult.Cancel);
+                Assert.True(Private.Get<List<MemoryChannel>>(form, "memories")[2].isEmpty);
+                Private.WithModal(() => Private.Click(form, "readMemoriesToolStripMenuItem_Click"),
+                    ask => ask.DialogResult = DialogResult.No);
+                Assert.False(Private.Get<bool>(form, "isDirty"));
 
                 memories = Private.Get<List<MemoryChannel>>(form, "memories");
                 Assert.Equal(99, memories.Count);
