@@ -217,9 +217,7 @@ namespace ICOM7300Memories
         /// <param name="e"></param>
         private void waitForClock(DoWorkEventArgs e)
         {
-            DateTime StartTime = DateTime.Now;
-            int CurrentSeconds = StartTime.Second;
-            int StartMinute = StartTime.Minute;
+            int StartMinute = DateTime.Now.Minute;
 
             // This waits until the minute rolls over, so the radio, which is set only to hour and
             // minute, starts the new minute close to its real start. Cancellation is checked once
@@ -232,7 +230,6 @@ namespace ICOM7300Memories
                     return;
                 }
 
-                CurrentSeconds = DateTime.Now.Second;
                 Thread.Sleep(TimeSpan.FromSeconds(1.0));
             }
         }
