@@ -815,7 +815,7 @@ namespace ICOM7300Memories
             this.memoryName = sb.ToString();
 
             // Sanity checks on non-orthogonal inputs
-            if (this.channelNumber < 0 || this.channelNumber > 99)
+            if (this.channelNumber < 0 || this.channelNumber > ICOM7300.MaxMemories)
             {
                 // Reset to memory channel zero for this radio.
                 this.channelNumber = 0;
