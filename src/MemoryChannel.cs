@@ -499,9 +499,9 @@ namespace ICOM7300Memories
 
             // Subtracting 0x30 turns an ASCII digit into its value; each pair of digits forms one
             // BCD byte.
-            channelData.Add((byte)(((byte)(stringRange[0]) - 0x30) << 4 | ((byte)(stringRange[1]) - 0x30)));
-            channelData.Add((byte)(((byte)(stringRange[2]) - 0x30) << 4 | ((byte)(stringRange[3]) - 0x30)));
-            channelData.Add((byte)(((byte)(stringRange[4]) - 0x30) << 4 | ((byte)(stringRange[5]) - 0x30)));
+            channelData.Add((byte)((stringRange[0] - 0x30) << 4 | (stringRange[1] - 0x30)));
+            channelData.Add((byte)((stringRange[2] - 0x30) << 4 | (stringRange[3] - 0x30)));
+            channelData.Add((byte)((stringRange[4] - 0x30) << 4 | (stringRange[5] - 0x30)));
 
             return channelData.ToArray();
         }
@@ -528,11 +528,11 @@ namespace ICOM7300Memories
 
             // Bytes go out in reverse digit-pair order, so 9,850,000 Hz, formatted as
             // "0009850000", is sent as 00 00 85 09 00.
-            channelData.Add((byte)(((byte)(stringRange[8]) - 0x30) << 4 | ((byte)(stringRange[9]) - 0x30)));
-            channelData.Add((byte)(((byte)(stringRange[6]) - 0x30) << 4 | ((byte)(stringRange[7]) - 0x30)));
-            channelData.Add((byte)(((byte)(stringRange[4]) - 0x30) << 4 | ((byte)(stringRange[5]) - 0x30)));
-            channelData.Add((byte)(((byte)(stringRange[2]) - 0x30) << 4 | ((byte)(stringRange[3]) - 0x30)));
-            channelData.Add((byte)(((byte)(stringRange[0]) - 0x30) << 4 | ((byte)(stringRange[1]) - 0x30)));
+            channelData.Add((byte)((stringRange[8] - 0x30) << 4 | (stringRange[9] - 0x30)));
+            channelData.Add((byte)((stringRange[6] - 0x30) << 4 | (stringRange[7] - 0x30)));
+            channelData.Add((byte)((stringRange[4] - 0x30) << 4 | (stringRange[5] - 0x30)));
+            channelData.Add((byte)((stringRange[2] - 0x30) << 4 | (stringRange[3] - 0x30)));
+            channelData.Add((byte)((stringRange[0] - 0x30) << 4 | (stringRange[1] - 0x30)));
          
             return channelData.ToArray();
         }
